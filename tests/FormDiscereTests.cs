@@ -67,15 +67,14 @@ namespace verbum
 					}
 			};
 			timer.Start();
-			aktion();
-			timer.Dispose();
+			try { aktion(); } finally { timer.Dispose(); }
 			return titel;
 		}
 
 		[Fact]
 		public void Start_zeigt_eine_Frage_und_die_Anzahl()
 		{
-			using (FormDiscere form = Starte("# Kommentar", "Haus\tdomus", "Weg\tvia", "Freund\tamicus")) {
+			using (FormDiscere form = Starte("# Kommentar", "Haus\tdomus", "", "Weg\tvia", "Freund\tamicus")) {
 				Assert.Contains(Text(form, "lblfrage"), new[] { "Haus", "Weg", "Freund" });
 				Assert.Equal("3 Vokabeln", Text(form, "lblstatistik"));
 			}
@@ -196,6 +195,25 @@ namespace verbum
 		}
 
 		[Fact]
+		public void Invers_gespeicherter_Rest_bleibt_in_Listenrichtung()
+		{
+			FormDiscere form = Starte("Haus\tdomus", "Weg\tvia");
+			Klicke(form, "btnZeigen");
+			Klicke(form, "btnnichtgewusst");
+			Feld<CheckBox>(form, "cbinvers").Checked = true;
+			typeof(FormDiscere).GetMethod("FormDiscereKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
+				.Invoke(form, new object[] { form, new KeyPressEventArgs((char)27) });
+			string[] rest = File.ReadAllLines(liste + ".rst");
+			Array.Sort(rest);
+			Assert.Equal(new[] { "Haus\tdomus", "Weg\tvia" }, rest);
+
+			using (FormDiscere weiter = Zeige(new FormDiscere(liste))) {
+				Feld<CheckBox>(weiter, "cbinvers").Checked = true;
+				Assert.Contains(Text(weiter, "lblfrage"), new[] { "domus", "via" });
+			}
+		}
+
+		[Fact]
 		public void Audio_aus_dem_Zip_zeigt_die_Abspielknoepfe()
 		{
 			string mp3 = Path.Combine(ordner, "mp3");
@@ -221,6 +239,13 @@ namespace verbum
 			Assert.Equal("ACHTUNG!", MeldungSchliessen(() => form = new FormDiscere(liste)));
 			using (form)
 				Assert.Equal("2 Vokabeln", Text(form, "lblstatistik"));
+		}
+
+		[Fact]
+		public void Start_ohne_Liste_meldet_den_Aufruf()
+		{
+			MethodInfo main = typeof(FormDiscere).Assembly.GetType("verbum.Program").GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+			Assert.Equal("VERBUM DECLARAT", MeldungSchliessen(() => main.Invoke(null, new object[] { new string[0] })));
 		}
 
 		[Fact]

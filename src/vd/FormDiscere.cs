@@ -95,7 +95,7 @@ namespace verbum
             string[] fields;
             foreach (string sline in allLines)
             {
-                if (!sline.StartsWith("#"))
+                if (!sline.StartsWith("#") && sline != "")
                 {
                     fields = sline.Split('\t');
                     try
@@ -159,10 +159,10 @@ namespace verbum
 		{
 			string txt = "";
 			foreach(string vocab in vhashrest.Keys)
-				txt = txt + vocab + "\t" + vhashrest[vocab] + "\n";
+				txt = txt + (cbinvers.Checked ? vhashrest[vocab] + "\t" + vocab : vocab + "\t" + vhashrest[vocab]) + "\n";
 			foreach(string vocab in vhashtmp.Keys)
 				if (!vhashrest.Contains(vocab))
-					txt = txt + vocab + "\t" + vhashtmp[vocab] + "\n";
+					txt = txt + (cbinvers.Checked ? vhashtmp[vocab] + "\t" + vocab : vocab + "\t" + vhashtmp[vocab]) + "\n";
 
 			if (txt=="" && !bRest)
 				File.Delete(dname + rext);
@@ -407,6 +407,10 @@ namespace verbum
 		
 		void CbinversCheckedChanged(object sender, EventArgs e)
 		{
+			Hashtable rest = new Hashtable();
+			foreach (DictionaryEntry vocab in vhashrest)
+				rest[vocab.Value] = vocab.Key;
+			vhashrest = rest;
 			abfragerichtung_invertieren();
 			btngewusst.Visible = false;
 			btnnichtgewusst.Visible = false;
