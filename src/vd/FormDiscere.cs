@@ -301,9 +301,7 @@ namespace verbum
 		{
 			btngewusst.Visible = false;
 			btnnichtgewusst.Visible = false;
-			string fres = lblfrage.Text + lblfzusatz.Text;
-			string fragealt = fres + audioxname;
-			string fwoertlichealt = (string)vhashtmp[fragealt];
+			string fragealt = lblfrage.Text + lblfzusatz.Text + audioxname;
 			vhashtmp.Remove(fragealt);
 			pb.PerformStep();
 			lblstatistik.Text = "noch  " + Convert.ToString(vhashtmp.Count) + " Vokabeln\n";
@@ -340,8 +338,7 @@ namespace verbum
 			btngewusst.Visible = false;
 			btnnichtgewusst.Visible = false;
 			bRest = true;
-			string fres = lblfrage.Text + lblfzusatz.Text;
-			string frage = fres + audioxname;
+			string frage = lblfrage.Text + lblfzusatz.Text + audioxname;
 			string fwoertlich = (string)vhashtmp[frage];
 			if (!vhashrest.Contains(frage)) vhashrest.Add(frage, fwoertlich);
 			
