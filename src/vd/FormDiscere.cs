@@ -150,10 +150,7 @@ namespace verbum
                 lblstatistik.Text = Convert.ToString(vhashorg.Count) + " Vokabeln";
             }
             int n = rnd.Next(vhashtmp.Count);
-            {
-                string frage = (string)varrl.ToArray()[n];
-                frage_anzeigen(frage);
-            }
+            frage_anzeigen((string)varrl[n]);
         }
         void speichere_datei()
 		{
@@ -398,8 +395,7 @@ namespace verbum
 		{
 			lade_datei();
 			int n = rnd.Next(vhashtmp.Count);
-			string frage = (string)varrl.ToArray()[n];
-			frage_anzeigen(frage);
+			frage_anzeigen((string)varrl[n]);
 		}
 		
 		void CbinversCheckedChanged(object sender, EventArgs e)
