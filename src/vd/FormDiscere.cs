@@ -189,10 +189,10 @@ namespace verbum
                 string[] words = frage.Split('[');
                 lblfrage.Text = words[0];
 				lblfzusatz.Text = "["+words[1];
-				ShowTextColored(ref rtbFrage, words[0]);
+				ShowTextColored(rtbFrage, words[0]);
 			}else{
 				lblfrage.Text = frage;
-				ShowTextColored(ref rtbFrage, frage);
+				ShowTextColored(rtbFrage, frage);
 				lblfzusatz.Text = "";
 			}
 			lblantwort.Text = "";
@@ -227,11 +227,11 @@ namespace verbum
                 string[] words = antwort.Split('[');
                 lblantwort.Text = words[0];
 				lblazusatz.Text = "["+words[1];
-				ShowTextColored(ref rtbAntwort, words[0]);
+				ShowTextColored(rtbAntwort, words[0]);
 			}else{
 				lblantwort.Text = antwort;
 				lblazusatz.Text = "";
-				ShowTextColored(ref rtbAntwort, antwort);
+				ShowTextColored(rtbAntwort, antwort);
 			}
 		}
 		private string lade_audio(string dname){
@@ -251,7 +251,7 @@ namespace verbum
                 MessageBox.Show(mciError.Message, "MCI Error");
             }
         }
-		void ShowTextColored(ref RichTextBox rtb, string apotext)
+		void ShowTextColored(RichTextBox rtb, string apotext)
 		{
             string[] words = apotext.Split('~');
             int[] offset = new int[words.Length];
