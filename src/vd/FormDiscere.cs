@@ -271,11 +271,11 @@ namespace verbum
 
 		void FormDiscereKeyPress(object sender, KeyPressEventArgs e)
 		{
-			if (Convert.ToInt16(e.KeyChar)==27)
+			if (e.KeyChar == (char)Keys.Escape)
 			{
 				speichere_datei();
 				Close();
-				myclose = 27;
+				myclose = (int)Keys.Escape;
 			}
 		}
 		
