@@ -464,7 +464,7 @@ namespace verbum
 		
 		void BtnHelpClick(object sender, EventArgs e)
 		{
-		    string path = System.IO.Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+		    string path = Path.GetDirectoryName(Application.ExecutablePath);
 			string hname = path +@"\vd-manual.pdf";
 
 			if (File.Exists(hname)) {
