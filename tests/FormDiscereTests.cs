@@ -132,7 +132,7 @@ namespace verbum
 			Klicke(form, "btnZeigen");
 			Klicke(form, "btngewusst");
 			typeof(FormDiscere).GetMethod("FormDiscereKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(form, new object[] { form, new KeyPressEventArgs((char)27) });
+				.Invoke(form, new object[] { form, new KeyPressEventArgs((char)Keys.Escape) });
 			Assert.True(form.IsDisposed);
 			Assert.Equal(2, File.ReadAllLines(liste + ".rst").Length);
 
@@ -202,7 +202,7 @@ namespace verbum
 			Klicke(form, "btnnichtgewusst");
 			Feld<CheckBox>(form, "cbinvers").Checked = true;
 			typeof(FormDiscere).GetMethod("FormDiscereKeyPress", BindingFlags.NonPublic | BindingFlags.Instance)
-				.Invoke(form, new object[] { form, new KeyPressEventArgs((char)27) });
+				.Invoke(form, new object[] { form, new KeyPressEventArgs((char)Keys.Escape) });
 			string[] rest = File.ReadAllLines(liste + ".rst");
 			Array.Sort(rest);
 			Assert.Equal(new[] { "Haus\tdomus", "Weg\tvia" }, rest);
